@@ -17,6 +17,7 @@ public class Tests : System.IDisposable {
 		Assert.Equal((top.position, top.rotation), (piece.position, piece.rotation));
 		string[] tags = Columns().SelectMany(Pieces).Select(p => p.tag).ToArray();
 		Assert.DoesNotContain("Pipe", tags);
+		Assert.Contains("sticky", tags);
 	}
 
 	[Fact]
