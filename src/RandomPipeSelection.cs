@@ -12,7 +12,7 @@ public class RandomPipeSelection : MonoBehaviour {
 			int select = Random.Range(1,pipes.Length);
 		//1부터 pipe 배열 개수에서 -1까지 무작위로 뽑아냄
 		//Instantiate 복제생성
-		GameObject upPipe = Instantiate(pipes[select], top.position, Quaternion.identity) as GameObject;
+		GameObject upPipe = Instantiate(pipes[select], top.position, Quaternion.identity);
 		// Only the top piece takes its anchor's rotation.
 		upPipe.transform.localRotation = top.transform.rotation;
 		
@@ -25,7 +25,7 @@ public class RandomPipeSelection : MonoBehaviour {
 		select = Random.Range(1,pipes.Length);
 		//1부터 pipe 배열 개수에서 -1까지 무작위로 뽑아냄
 		//Instantiate 복제생성
-		GameObject downPipe = Instantiate (pipes[select], bottom.position, Quaternion.identity) as GameObject;
+		GameObject downPipe = Instantiate (pipes[select], bottom.position, Quaternion.identity);
 		
 		//Attach terrain to the parent
 		downPipe.transform.parent = transform;

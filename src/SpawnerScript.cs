@@ -54,7 +54,7 @@ public class SpawnerScript : MonoBehaviour {
 		if(GameStateManager.GameState == GameState.Playing){
 
 			float randomY = Random.Range(minY_tmp, maxY_tmp);
-			GameObject obj = Instantiate(SpawnObject, new Vector3(transform.position.x, randomY, 0), Quaternion.identity) as GameObject;
+			GameObject obj = Instantiate(SpawnObject, new Vector3(transform.position.x, randomY, 0), Quaternion.identity);
 
 			if(!obj.GetComponent<upAndDownAnimation>().isPower)
 				obj.GetComponent<upAndDownAnimation>().Move = false;

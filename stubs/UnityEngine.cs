@@ -27,12 +27,12 @@ namespace UnityEngine {
 		internal static List<GameObject> objects = new();
 		public string name;
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
-			GameObject source = (GameObject)original, copy = new GameObject { tag = source.tag };
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object {
+			GameObject source = original as GameObject, copy = new GameObject { tag = source.tag };
 			(copy.transform.position, copy.transform.rotation) = (position, rotation);
 			foreach (Component component in source.components.Skip(1))
 				copy.Add((Component)component.MemberwiseClone());
-			return copy;
+			return copy as T;
 		}
 
 		public static void Destroy(Object obj) => objects.Remove((GameObject)obj);
