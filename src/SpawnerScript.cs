@@ -50,7 +50,7 @@ public class SpawnerScript : MonoBehaviour {
 			timeMin_tmp -= IncreaseDifficulty;
 			timeMax_tmp -= IncreaseDifficulty;
 		}
-		SpawnObject = (SpawnObjects[Random.Range(0, SpawnObjects.Length)]);
+		SpawnObject = SpawnObjects[Random.Range(0, SpawnObjects.Length)];
 		if(GameStateManager.GameState == GameState.Playing){
 
 			float randomY = Random.Range(minY_tmp, maxY_tmp);
